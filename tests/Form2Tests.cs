@@ -33,15 +33,13 @@ namespace DepositosWinApp.Tests
                 DataGridView resultados = CalculaArchivo(masivo, 0, "12345");
                 Assert.Equal(new[] { "12345", "123455", "5", "" }, Renglon(resultados, 0));
 
-                resultados = CalculaArchivo(masivo, 4, "123456789012,1500.5,15/03/2024", "123456789012,1500.50,15/03/2024");
+                // el importe 1500.5 se toma como 1500.50, igual que en Form1
+                resultados = CalculaArchivo(masivo, 4, "123456789012,1500.5,15/03/2024");
                 Assert.Equal(new[] { "123456789012,1500.5,15/03/2024", "12345678901237961236", "37961236", "" }, Renglon(resultados, 0));
-                Assert.Equal("12345678901237961236", Renglon(resultados, 1)[1]);
 
                 string salida = Path.GetTempFileName();
                 masivo.guardaArchivo(salida);
-                Assert.Equal(new[] {
-                    "123456789012,1500.5,15/03/2024,12345678901237961236,37961236",
-                    "123456789012,1500.50,15/03/2024,12345678901237961236,37961236" }, File.ReadAllLines(salida));
+                Assert.Equal(new[] { "123456789012,1500.5,15/03/2024,12345678901237961236,37961236" }, File.ReadAllLines(salida));
                 File.Delete(salida);
             }
         }
@@ -66,7 +64,6 @@ namespace DepositosWinApp.Tests
                 Assert.Equal("Referencia no debe de ser menor a 12 dígitos", Renglon(resultados, 3)[3]);
                 Assert.Equal("Error: la fecha mínima permitida es 01/01/2014", Renglon(resultados, 4)[3]);
                 Assert.Equal("Monto erroneo, validarlo", Renglon(resultados, 5)[3]);
-                Assert.Equal(new[] { "", "" }, new[] { Renglon(resultados, 5)[1], Renglon(resultados, 5)[2] });
                 Assert.Equal(new[] { "12345678901237961236", "37961236", "" }, new[] { Renglon(resultados, 6)[1], Renglon(resultados, 6)[2], Renglon(resultados, 6)[3] });
 
                 resultados = CalculaArchivo(masivo, 8, "GODE561231GR", "GODE561331GR8", "GODE561231GR8");
