@@ -751,6 +751,7 @@ namespace DepositosWinApp
                     else
                     {
                         valida = "LA REFERENCIA SOLO PUEDE SER ALFANUMERICA";
+                        i = referencia.Length;
                     }
                 }
 

@@ -70,6 +70,10 @@ namespace DepositosWinApp.Tests
                 Assert.Equal("RFC no puede se menor ni mayor a 13 caracteres", Renglon(resultados, 0)[3]);
                 Assert.Equal("Error en la fecha, verificar", Renglon(resultados, 1)[3]);
                 Assert.Equal(new[] { "GODE561231GR8", "GODE561231GR8", "", "" }, Renglon(resultados, 2));
+
+                resultados = CalculaArchivo(masivo, 11, "ABC-123,1500.50,15/03/2026", "ZZ9,10.00,01/02/2026");
+                Assert.Equal("LA REFERENCIA SOLO PUEDE SER ALFANUMERICA", Renglon(resultados, 0)[3]);
+                Assert.Equal(new[] { "ZZ948677213", "13", "" }, new[] { Renglon(resultados, 1)[1], Renglon(resultados, 1)[2], Renglon(resultados, 1)[3] });
             }
         }
     }
