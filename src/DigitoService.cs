@@ -574,13 +574,14 @@ namespace DepositosWinApp
             if (!fecha.Equals(""))
             {
                 string[] fec = fecha.Split('/');
+                int anio;
                 if (fec.Length != 3)
                 {
                     valida = "Error en la fecha debe de estar en formato DD/MM/AAAA";
                 }
                 else
                 {
-                    if (fec[2].Length > 4 || fec[1].Length > 2 || fec[0].Length > 2)
+                    if (fec[2].Length > 4 || fec[1].Length > 2 || fec[0].Length > 2 || !Int32.TryParse(fec[2], out anio))
                     {
                         valida = "Error en la fecha debe de estar en formato DD/MM/AAAA";
                     }
