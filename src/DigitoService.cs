@@ -587,7 +587,7 @@ namespace DepositosWinApp
                     }
                     else
                     {
-                        if (Convert.ToInt32(fec[2]) < 1988)
+                        if (anio < 1988)
                         {
                             valida = "El año no puede ser menor a 1988";
                         }
