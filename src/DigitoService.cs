@@ -227,8 +227,7 @@ namespace DepositosWinApp
             }
             total = total + 330;
             total = (total % 97) + 1;
-            String p = total.ToString("D2"); //agrega 0 al lado izquierdo de ser necesario
-            return p;
+            return total.ToString("D2"); //agrega 0 al lado izquierdo de ser necesario
         }
 
         public string getAlgoritmo97(string referencia, string monto, string fecha)
@@ -277,48 +276,39 @@ namespace DepositosWinApp
                 {
                     if (referencia[y] == 'A' || referencia[y] == 'B' || referencia[y] == 'C')
                     {
-                        Int32 numerito = 2;
-                        referenciaConvertidaNumericamente = referenciaConvertidaNumericamente + numerito;
+                        referenciaConvertidaNumericamente = referenciaConvertidaNumericamente + 2;
                     }
                     else if (referencia[y] == 'D' || referencia[y] == 'E' || referencia[y] == 'F')
                     {
-                        Int32 numerito = 3;
-                        referenciaConvertidaNumericamente = referenciaConvertidaNumericamente + numerito;
+                        referenciaConvertidaNumericamente = referenciaConvertidaNumericamente + 3;
                     }
                     else if (referencia[y] == 'G' || referencia[y] == 'H' || referencia[y] == 'I')
                     {
-                        Int32 numerito = 4;
-                        referenciaConvertidaNumericamente = referenciaConvertidaNumericamente + numerito;
+                        referenciaConvertidaNumericamente = referenciaConvertidaNumericamente + 4;
                     }
                     else if (referencia[y] == 'J' || referencia[y] == 'K' || referencia[y] == 'L')
                     {
-                        Int32 numerito = 5;
-                        referenciaConvertidaNumericamente = referenciaConvertidaNumericamente + numerito;
+                        referenciaConvertidaNumericamente = referenciaConvertidaNumericamente + 5;
                     }
                     else if (referencia[y] == 'M' || referencia[y] == 'N' || referencia[y] == 'O')
                     {
-                        Int32 numerito = 6;
-                        referenciaConvertidaNumericamente = referenciaConvertidaNumericamente + numerito;
+                        referenciaConvertidaNumericamente = referenciaConvertidaNumericamente + 6;
                     }
                     else if (referencia[y] == 'P' || referencia[y] == 'Q' || referencia[y] == 'R')
                     {
-                        Int32 numerito = 7;
-                        referenciaConvertidaNumericamente = referenciaConvertidaNumericamente + numerito;
+                        referenciaConvertidaNumericamente = referenciaConvertidaNumericamente + 7;
                     }
                     else if (referencia[y] == 'S' || referencia[y] == 'T' || referencia[y] == 'U')
                     {
-                        Int32 numerito = 8;
-                        referenciaConvertidaNumericamente = referenciaConvertidaNumericamente + numerito;
+                        referenciaConvertidaNumericamente = referenciaConvertidaNumericamente + 8;
                     }
                     else if (referencia[y] == 'V' || referencia[y] == 'W' || referencia[y] == 'X')
                     {
-                        Int32 numerito = 9;
-                        referenciaConvertidaNumericamente = referenciaConvertidaNumericamente + numerito;
+                        referenciaConvertidaNumericamente = referenciaConvertidaNumericamente + 9;
                     }
                     else if (referencia[y] == 'Y' || referencia[y] == 'Z')
                     {
-                        Int32 numerito = 0;
-                        referenciaConvertidaNumericamente = referenciaConvertidaNumericamente + numerito;
+                        referenciaConvertidaNumericamente = referenciaConvertidaNumericamente + 0;
                     }
                 }
                 else
@@ -346,9 +336,7 @@ namespace DepositosWinApp
             total2 = ((total2 % 97) + 1);
             String digitoVerificador = total2.ToString().PadLeft(2, '0'); //agrega 0 al lado izquierdo de ser necesario
 
-            String casiRef = referencia + dia + val + "2*" + digitoVerificador;
-
-            return casiRef;
+            return referencia + dia + val + "2*" + digitoVerificador;
         }
         #endregion
 
@@ -520,8 +508,7 @@ namespace DepositosWinApp
             {
                 if (reference[y] >= 'A' && reference[y] <= 'Z')
                 {
-                    Int32 x1 = (((Int32)reference[y]) - 65) % 9;
-                    Int32 numerito = x1 + 1;
+                    Int32 numerito = (reference[y] - 65) % 9 + 1;
                     referencia = referencia + numerito;
                 }
                 else
