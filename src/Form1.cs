@@ -333,7 +333,7 @@ namespace DepositosWinApp
 						fecha=textFecha.Text;
                         
                         retVal = digitoService.getAlgoritmo97(reference,importe,fecha);
-						results=retVal.ToString().Split('*');
+						results=retVal.Split('*');
 						break;
 
 
@@ -361,9 +361,9 @@ namespace DepositosWinApp
 
                     reference = reference.ToUpper();
                     finalRef.Append(reference);
-                    finalRef.Append(retVal.ToString());
+                    finalRef.Append(retVal);
                     textReferenciaRes.Text = finalRef.ToString();
-                    textDigito.Text = retVal.ToString();
+                    textDigito.Text = retVal;
 
                 }
 			}
