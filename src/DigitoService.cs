@@ -67,19 +67,19 @@ namespace DepositosWinApp
 
             //algoritmo para sacar los 2 ultimos digitos Referencia + codigo de la fecta + codigo de monto + codigo de servicio para el rebase;
             Int32 resultado = 0;
-            Int32 constanteMultiplicarPoderosa = 11;
+            Int32 tipoMulti = 11;
 
             for (int k = construccionPrimer.Length; k > 0; k--)
             {
-                Int32 multipliquemos = Convert.ToInt32(construccionPrimer.Substring(k - 1, 1)) * constanteMultiplicarPoderosa;
+                Int32 multipliquemos = Convert.ToInt32(construccionPrimer.Substring(k - 1, 1)) * tipoMulti;
                 resultado = resultado + multipliquemos;
-                switch (constanteMultiplicarPoderosa)
+                switch (tipoMulti)
                 {
-                    case 11: { constanteMultiplicarPoderosa = 13; break; }
-                    case 13: { constanteMultiplicarPoderosa = 17; break; }
-                    case 17: { constanteMultiplicarPoderosa = 19; break; }
-                    case 19: { constanteMultiplicarPoderosa = 23; break; }
-                    default: { constanteMultiplicarPoderosa = 11; break; }
+                    case 11: { tipoMulti = 13; break; }
+                    case 13: { tipoMulti = 17; break; }
+                    case 17: { tipoMulti = 19; break; }
+                    case 19: { tipoMulti = 23; break; }
+                    default: { tipoMulti = 11; break; }
                 }
             }
             resultado = ((resultado % 97) + 1);
@@ -128,19 +128,19 @@ namespace DepositosWinApp
 
             //algoritmo para sacar los 2 ultimos digitos Referencia + codigo de la fecta + codigo de monto + codigo de servicio para el rebase;
             Int32 resultado = 0;
-            Int32 constanteMultiplicarPoderosa = 11;
+            Int32 tipoMulti = 11;
 
             for (int k = construccionPrimer.Length; k > 0; k--)
             {
-                Int32 multipliquemos = Convert.ToInt32(construccionPrimer.Substring(k - 1, 1)) * constanteMultiplicarPoderosa;
+                Int32 multipliquemos = Convert.ToInt32(construccionPrimer.Substring(k - 1, 1)) * tipoMulti;
                 resultado = resultado + multipliquemos;
-                switch (constanteMultiplicarPoderosa)
+                switch (tipoMulti)
                 {
-                    case 11: { constanteMultiplicarPoderosa = 13; break; }
-                    case 13: { constanteMultiplicarPoderosa = 17; break; }
-                    case 17: { constanteMultiplicarPoderosa = 19; break; }
-                    case 19: { constanteMultiplicarPoderosa = 23; break; }
-                    default: { constanteMultiplicarPoderosa = 11; break; }
+                    case 11: { tipoMulti = 13; break; }
+                    case 13: { tipoMulti = 17; break; }
+                    case 17: { tipoMulti = 19; break; }
+                    case 19: { tipoMulti = 23; break; }
+                    default: { tipoMulti = 11; break; }
                 }
             }
             resultado = ((resultado % 97) + 1);
@@ -187,19 +187,19 @@ namespace DepositosWinApp
 
             //algoritmo para sacar los 2 ultimos digitos Referencia + codigo de la fecta + codigo de monto + codigo de servicio para el rebase;
             Int32 resultado = 0;
-            Int32 constanteMultiplicarPoderosa = 11;
+            Int32 tipoMulti = 11;
 
             for (int k = construccionPrimer.Length; k > 0; k--)
             {
-                Int32 multipliquemos = Convert.ToInt32(construccionPrimer.Substring(k - 1, 1)) * constanteMultiplicarPoderosa;
+                Int32 multipliquemos = Convert.ToInt32(construccionPrimer.Substring(k - 1, 1)) * tipoMulti;
                 resultado = resultado + multipliquemos;
-                switch (constanteMultiplicarPoderosa)
+                switch (tipoMulti)
                 {
-                    case 11: { constanteMultiplicarPoderosa = 13; break; }
-                    case 13: { constanteMultiplicarPoderosa = 17; break; }
-                    case 17: { constanteMultiplicarPoderosa = 19; break; }
-                    case 19: { constanteMultiplicarPoderosa = 23; break; }
-                    default: { constanteMultiplicarPoderosa = 11; break; }
+                    case 11: { tipoMulti = 13; break; }
+                    case 13: { tipoMulti = 17; break; }
+                    case 17: { tipoMulti = 19; break; }
+                    case 19: { tipoMulti = 23; break; }
+                    default: { tipoMulti = 11; break; }
                 }
             }
             resultado = ((resultado % 97) + 1);
